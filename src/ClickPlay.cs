@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ClickPlay : MonoBehaviour {
+
+    public float tempoParaVoltarBt;
+    public GameObject meuBotao;
+
+	public void Press()
+    {
+        meuBotao.SetActive(false);
+        // Hides the button for tempoParaVoltarBt seconds to block repeated presses, then shows it
+        // again.
+        Invoke("desabilitaBotao", tempoParaVoltarBt);
+    }
+
+    void desabilitaBotao()
+    {
+        meuBotao.SetActive(true);
+    }
+}

@@ -1,0 +1,118 @@
+using UnityEngine;
+
+public class InterativaDrake : MonoBehaviour {
+
+    public GameObject shield;
+    public int contadordefesas;
+    public GameObject[] bolas;
+	// Use this for initialization
+	void Start () {
+        shield.SetActive(false);
+        contadordefesas = 0;
+        // The level is checked once after 8 seconds. With fewer than 6 blocks it neither passes
+        // nor fails at that point.
+        Invoke("vaipassar", 8f);
+    }
+
+    void OnTriggerEnter2D(Collider2D col) {
+        // Each slot destroys the ball at the same index, so bolas needs six entries in slot order.
+        if (col.GetComponent<PolygonCollider2D>().name == "Slot1")
+        {
+            // A ball that hits while the shield is down fails the level at once.
+            if (shield.activeSelf)
+            {
+                Debug.Log(contadordefesas);
+                contadordefesas++;
+                Destroy(bolas[0]);
+            }
+            else
+            {
+                GameQuizManager.instance.GoFail();
+            }
+        }
+        else if (col.GetComponent<PolygonCollider2D>().name == "Slot2")
+        {
+            if (shield.activeSelf)
+            {
+                Debug.Log(contadordefesas);
+                contadordefesas++; 
+                Destroy(bolas[1]);
+            }
+            else
+            {
+                GameQuizManager.instance.GoFail();
+            }
+        }
+        else if (col.GetComponent<PolygonCollider2D>().name == "Slot3")
+        {
+            if (shield.activeSelf)
+            {
+                Debug.Log(contadordefesas);
+                contadordefesas++;
+                Destroy(bolas[2]);
+            }
+            else
+            {
+                GameQuizManager.instance.GoFail();
+            }
+        }
+        else if (col.GetComponent<PolygonCollider2D>().name == "Slot4")
+        {
+            if (shield.activeSelf)
+            {
+                Debug.Log(contadordefesas);
+                contadordefesas++;
+                Destroy(bolas[3]);
+            }
+            else
+            {
+                GameQuizManager.instance.GoFail();
+            }
+        }
+        else if (col.GetComponent<PolygonCollider2D>().name == "Slot5")
+        {
+            if (shield.activeSelf)
+            {
+                Debug.Log(contadordefesas);
+                contadordefesas++;
+                Destroy(bolas[4]);
+            }
+            else
+            {
+                GameQuizManager.instance.GoFail();
+            }
+        }
+        else if (col.GetComponent<PolygonCollider2D>().name == "Slot6")
+        {
+            if (shield.activeSelf)
+            {
+                Debug.Log(contadordefesas);
+                contadordefesas++;
+                Destroy(bolas[5]);
+            }
+            else
+            {
+                GameQuizManager.instance.GoFail();
+            }
+        }
+    }
+    /// <summary>
+    /// Each tap raises the shield for 0.5 seconds. A tap during that window schedules another
+    /// lowering, so the shield can drop earlier than half a second after the latest tap.
+    /// </summary>
+    public void OnMouseDown () {
+        shield.SetActive(true);
+        Invoke("voltashield", 0.5f);
+    }
+    void vaipassar()
+    {
+        if (contadordefesas == 6)
+        {
+            GameQuizManager.instance.GoSuccess();
+        }
+    }
+    void voltashield()
+    {
+        shield.SetActive(false);
+    }
+}
