@@ -24,13 +24,12 @@ public class JobTests
 	}
 
 	// A GameQuizManager with a question board of hidden levels.
-	GameObject[] Quiz(int count)
+	void Quiz(int count)
 	{
 		var board = new GameObject("Board");
 		levels = Enumerable.Range(0, count).Select(i => Part(board, "Level" + i)).ToArray();
 		foreach (var level in levels) level.SetActive(false);
 		new GameObject("Manager").AddComponent<GameQuizManager>().questionBoard = board;
-		return levels;
 	}
 
 	// The one level shown, or null.
@@ -66,7 +65,8 @@ public class JobTests
 	string Play<T>(Action<T> act, Action<T> setup = null) where T : MonoBehaviour, new()
 	{
 		Fresh();
-		var script = Put<T>(Quiz(2)[0]);
+		Quiz(2);
+		var script = Put<T>(levels[0]);
 		setup?.Invoke(script);
 		Engine.Run(0);
 		act(script);
