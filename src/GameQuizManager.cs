@@ -23,9 +23,9 @@ public class GameQuizManager : MonoBehaviour {
         // Caso ja exista uma instancia, destroi!
         else if (instance != this)
         {
-            // A later copy destroys itself, but the DontDestroyOnLoad calls below still run for
-            // it.
+            // A later copy destroys itself, and neither it nor its board is kept.
             Destroy(gameObject);
+            return;
         }
         // Faz o objeto com esse script nao ser destruido em mudanças de escenas
         DontDestroyOnLoad(gameObject);

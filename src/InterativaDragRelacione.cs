@@ -3,14 +3,18 @@ using UnityEngine;
 public class InterativaDragRelacione : MonoBehaviour {
 
     /// <summary>
-    /// The count is static and never reset in this class, so matches carry over between visits.
-    /// Five matches are needed to pass.
+    /// The count is static, shared by the pieces, and reset when the level starts. Five matches
+    /// are needed to pass.
     /// </summary>
     static int contadorDeAcertos = 0;
     private bool jausouesse = false;
     public string itselfname;
 
     public GameObject greencheck;
+
+    void Start () {
+        contadorDeAcertos = 0;
+    }
 
     void OnTriggerEnter2D(Collider2D col)
     {

@@ -97,11 +97,11 @@ public class InterativaDrake : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Each tap raises the shield for 0.5 seconds. A tap during that window schedules another
-    /// lowering, so the shield can drop earlier than half a second after the latest tap.
+    /// Each tap raises the shield until 0.5 seconds after the latest tap.
     /// </summary>
     public void OnMouseDown () {
         shield.SetActive(true);
+        CancelInvoke("voltashield");
         Invoke("voltashield", 0.5f);
     }
     void vaipassar()

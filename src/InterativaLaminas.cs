@@ -11,6 +11,7 @@ public class InterativaLaminas : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+        contador = 0;
         // Each blade fails the level when its own timer runs out, unless it was tapped first.
         Invoke("waitToDie", tempoParaFail);
     }

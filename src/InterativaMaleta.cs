@@ -17,6 +17,11 @@ public class InterativaMaleta : MonoBehaviour {
     public string palavraChave2;
     public string palavraChave3;
 
+    void Start () {
+        // Each time the level is loaded, input starts again at slot 0.
+        contador = 0;
+    }
+
     public void insereTecla (string tecla) {
         if (contador == 0)
         {

@@ -10,7 +10,8 @@ public class apagafogo : MonoBehaviour {
     void Start () {
         meuAnimator = animacao.GetComponent<Animator>();
         meuAnimator1 = animacao1.GetComponent<Animator>();
-        // After 25 seconds the level fails regardless of progress.
+        contador = 0;
+        // After 25 seconds the level fails, unless the thirtieth tap came first.
         Invoke("gofail", 25f);
     }
 
@@ -32,6 +33,7 @@ public class apagafogo : MonoBehaviour {
         if (contador == 30)
         {
             meuAnimator1.SetTrigger("dispara2");
+            CancelInvoke("gofail");
             Invoke("gosuccess", 1f);
         }
     }

@@ -19,8 +19,9 @@ public class paraquedas : MonoBehaviour {
         Debug.Log("kk");
         meuAnimator.SetTrigger("salvou");
         meuAnimator1.SetTrigger("parado");
-        // The 2-second delay lets the rescue animation play before the next level. The fail timer
-        // is still scheduled, so it fires if the object still exists at 8 seconds.
+        // The tap cancels the fail timer, and the 2-second delay lets the rescue animation play
+        // before the next level.
+        CancelInvoke("gofail");
         Invoke("gosuccess",2f);
     }
 

@@ -109,6 +109,8 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) => Engine.invokes.Add((this, methodName, Engine.time + time));
 
+		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.behaviour == this && i.method == methodName);
+
 		internal bool Call(string methodName, object value = null)
 		{
 			var method = GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);

@@ -94,6 +94,8 @@ public class JobTests
 		Engine.Run(0);
 		Assert.Null(GameObject.Find("Manager2"));
 		Assert.Same(first, GameQuizManager.instance);
+		SceneManager.LoadScene("Fail");
+		Assert.Null(GameObject.Find("Board2"));
 	}
 
 	[Fact]
@@ -289,12 +291,16 @@ public class JobTests
 			maleta.insereTecla2("8");
 			maleta.insereTecla3("4");
 		}, maletaDaCena));
+		// A level left after its first key takes the first key again when played anew.
+		Assert.Equal("same", Play<InterativaMaleta>(maleta => maleta.insereTecla("1"), maletaDaCena));
 		Assert.Equal("Fail", Play<InterativaMaleta>(maleta => maleta.insereTecla("7"), maletaDaCena));
 	}
 
 	[Fact]
 	public void TapLevelsPassOrFailInTime()
 	{
+		// Each level here is first left after one right tap: played anew, it counts from the start.
+		Play<InterativaCliqueEmOrdem>(item => item.confereOrdem(1));
 		foreach (var (ordem, passa) in new[] { (new[] { 1, 2, 3, 4 }, true), (new[] { 2 }, false) })
 		{
 			Fresh();
@@ -306,7 +312,8 @@ public class JobTests
 			Assert.Equal(passa, Scene != "Fail");
 		}
 
-		foreach (var (toques, passa) in new[] { (3, true), (2, false) })
+		Play<InterativaLaminas>(lamina => lamina.gameObject.SendMessage("OnMouseDown"), lamina => lamina.tempoParaFail = 3);
+		foreach (var (toques, passa) in new[] { (2, false), (3, true) })
 		{
 			Fresh();
 			Quiz(2);
@@ -320,9 +327,16 @@ public class JobTests
 		}
 
 		Action<apagafogo> fogo = script => (script.animacao, script.animacao1) = (Animated("Fogo"), Animated("Bombeiro"));
+		Play<apagafogo>(script => script.gameObject.SendMessage("OnMouseDown"), fogo);
 		Assert.Equal("next", Play<apagafogo>(script =>
 		{
-			for (var i = 0; i < 30; i++) script.gameObject.SendMessage("OnMouseDown");
+			// The thirtieth tap comes just before the 25 s limit.
+			Engine.Run(24.5f);
+			for (var i = 0; i < 30; i++)
+			{
+				Assert.DoesNotContain("dispara2", script.animacao1.GetComponent<Animator>().triggers);
+				script.gameObject.SendMessage("OnMouseDown");
+			}
 			Assert.Contains("dispara2", script.animacao1.GetComponent<Animator>().triggers);
 			Engine.Run(25);
 		}, fogo));
@@ -331,6 +345,7 @@ public class JobTests
 		Action<paraquedas> queda = script => (script.animacao, script.animacao1) = (Animated("Paraquedas"), Animated("Pessoa"));
 		Assert.Equal("next", Play<paraquedas>(script =>
 		{
+			Engine.Run(7);
 			script.gameObject.SendMessage("OnMouseDown");
 			Engine.Run(8);
 		}, queda));
@@ -385,7 +400,8 @@ public class JobTests
 			Box("Lugar" + (count - 1))(pecas[count - 1]);
 			Assert.Equal(levels[1], Shown());
 		}
-		Match<InterativaDragRelacione>(5, (script, lugar, check) => (script.itselfname, script.greencheck) = (lugar, check));
+		// Played again, the level counts its matches anew.
+		for (var vez = 0; vez < 2; vez++) Match<InterativaDragRelacione>(5, (script, lugar, check) => (script.itselfname, script.greencheck) = (lugar, check));
 		Match<Interativagolkuontem>(2, (script, lugar, check) => (script.itselfname, script.greencheck) = (lugar, check));
 	}
 
