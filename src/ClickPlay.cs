@@ -10,10 +10,10 @@ public class ClickPlay : MonoBehaviour {
         meuBotao.SetActive(false);
         // Hides the button for tempoParaVoltarBt seconds to block repeated presses, then shows it
         // again.
-        Invoke("desabilitaBotao", tempoParaVoltarBt);
+        Invoke("habilitaBotao", tempoParaVoltarBt);
     }
 
-    void desabilitaBotao()
+    void habilitaBotao()
     {
         meuBotao.SetActive(true);
     }
