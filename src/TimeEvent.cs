@@ -6,10 +6,10 @@ public class TimeEvent : MonoBehaviour {
     public float time = 10;
 	void Start () {
         // Reaching the time limit passes the level, so this is a survive-until-the-end challenge.
-        Invoke("funcaoAexecutar", time);
+        Invoke("gosuccess", time);
     }
 
-    void funcaoAexecutar()
+    void gosuccess()
     {
         GameQuizManager.instance.GoSuccess();
     }
