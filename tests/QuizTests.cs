@@ -7,12 +7,12 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job, each through the scripts as a scene joins them, in a fresh world of the stand-in.
-public class JobTests
+// The game's tests, each through the scripts as a scene joins them, in a fresh world of the stand-in.
+public class QuizTests
 {
 	GameObject[] levels;
 
-	public JobTests() => Fresh();
+	public QuizTests() => Fresh();
 
 	static string Scene => SceneManager.GetActiveScene().name;
 
